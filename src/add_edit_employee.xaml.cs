@@ -21,6 +21,7 @@ namespace WpfApp3
         public add_edit_employee(employee_dataaccess empdataaccess)
         {
             InitializeComponent();
+            combodepartment.ItemsSource = Enum.GetValues(typeof(Depatment));
             employeedataaccess = empdataaccess;
         }
 
@@ -31,6 +32,7 @@ namespace WpfApp3
         public add_edit_employee(employee_dataaccess empdataaccess, employee emp)
         {
             InitializeComponent();
+            combodepartment.ItemsSource = Enum.GetValues(typeof(Depatment));
             this.employeedataaccess = empdataaccess;
             this.Editingemployee = emp;
             this.isedit = true;
