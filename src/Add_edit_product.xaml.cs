@@ -91,9 +91,9 @@ namespace WpfApp3
 
         }
         /// <summary>
-        /// Name and author must be non-empty after trimming. Price and count must both parse as
-        /// ulong, so only whole non-negative numbers pass. For example, "12.50" and "-1" are both
-        /// rejected.
+        /// Name and author must be non-empty after trimming. Price must be a non-negative decimal in
+        /// the current culture, such as "12.50". Count must parse as ulong, so only whole
+        /// non-negative numbers pass; "-1" is rejected.
         /// </summary>
         bool check_validity_product()
         {
@@ -115,7 +115,7 @@ namespace WpfApp3
                 isvalid = false;
                 this.error_label.Content = "**Books Author is invalid!";
             }
-            else if (!ulong.TryParse(price, out _))
+            else if (!decimal.TryParse(price, out decimal result) || result < 0m)
             {
                 isvalid = false;
                 this.error_label.Content = "**Price is not valid!";
