@@ -59,7 +59,7 @@ namespace WpfApp3
                         ID = editingproduct.ID, 
                         Name = this.tbproductname.Text,
                         Author= this.tbproductauthor.Text,
-                        AvailableCOUNT = Convert.ToInt16(this.tb_product_availablecount.Text),
+                        AvailableCOUNT = Convert.ToUInt64(this.tb_product_availablecount.Text),
                         Price = Convert.ToDecimal(this.tb_product_price.Text),
                     };
 
@@ -75,7 +75,7 @@ namespace WpfApp3
                         ID= newproduct.getnextid(),
                         Name = tbproductname.Text,
                         Author = tbproductauthor.Text,
-                        AvailableCOUNT = Convert.ToInt16(this.tb_product_availablecount.Text),
+                        AvailableCOUNT = Convert.ToUInt64(this.tb_product_availablecount.Text),
                         Price = Convert.ToDecimal(this.tb_product_price.Text),
                     };
 

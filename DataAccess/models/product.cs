@@ -9,7 +9,7 @@ namespace DataAccess.models
         public string Name { get; set; } = "";
         public string Author { get; set; } = "";
         public decimal Price { get; set; }
-        public short AvailableCOUNT { get; set; }
+        public ulong AvailableCOUNT { get; set; }
 
         /// <summary>
         /// The one line the main window shows for the selected row.

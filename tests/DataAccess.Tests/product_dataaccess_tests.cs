@@ -35,9 +35,10 @@ namespace DataAccess.Tests
             var first = add("Atlas");
             var second = add("Bible");
 
-            dataaccess.editproduct(new product { ID = first.ID, Name = "Atlas 2", Author = "Roe", Price = 15m, AvailableCOUNT = 9 });
+            dataaccess.editproduct(new product { ID = first.ID, Name = "Atlas 2", Author = "Roe", Price = 15.50m, AvailableCOUNT = 40000 });
 
-            Assert.Equal(15m, dataaccess.products[0].Price);
+            Assert.Equal(15.50m, dataaccess.products[0].Price);
+            Assert.Equal(40000ul, dataaccess.products[0].AvailableCOUNT);
             Assert.Equal("Atlas", first.Name);
             Assert.Same(second, dataaccess.products[1]);
         }
