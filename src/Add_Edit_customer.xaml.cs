@@ -18,20 +18,20 @@ namespace WpfApp3
         /// Add mode: isedit stays false, so OK builds a new record and asks the data access for a
         /// fresh ID.
         /// </summary>
-        public Add_Edit_customer(customer_dataaccess addcustomer)
+        public Add_Edit_customer(customer_dataaccess custdataaccess)
         {
             InitializeComponent();
-            customerdataaccess = addcustomer;
+            customerdataaccess = custdataaccess;
         }
 
         /// <summary>
         /// Edit mode: fills the boxes from the given customer and keeps it so that its ID is reused
         /// on save.
         /// </summary>
-        public Add_Edit_customer(customer_dataaccess addcustomer, customer customer)
+        public Add_Edit_customer(customer_dataaccess custdataaccess, customer customer)
         {
             InitializeComponent();
-            customerdataaccess = addcustomer;
+            customerdataaccess = custdataaccess;
             editingcustomer = customer;
             isedit = true;
 

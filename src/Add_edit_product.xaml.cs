@@ -11,23 +11,23 @@ namespace WpfApp3
     /// </summary>
     public partial class Add_edit_product : Window
     {
-        product_dataaccess newproduct;
+        product_dataaccess productdataaccess;
         bool isedit;
         product? editingproduct;
-        public Add_edit_product(product_dataaccess production)
+        public Add_edit_product(product_dataaccess prodataaccess)
         {
             InitializeComponent();
-            newproduct = production;
+            productdataaccess = prodataaccess;
         }
 
         /// <summary>
         /// Edit mode: fills the form from the product and keeps it so that its ID is reused on
         /// save.
         /// </summary>
-        public Add_edit_product(product_dataaccess production, product pr)
+        public Add_edit_product(product_dataaccess prodataaccess, product pr)
         {
             InitializeComponent();
-            newproduct = production;
+            productdataaccess = prodataaccess;
             editingproduct = pr;
             isedit = true;
 
@@ -63,23 +63,23 @@ namespace WpfApp3
                         Price = Convert.ToDecimal(this.tb_product_price.Text),
                     };
 
-                    newproduct.editproduct(editedpro);
+                    productdataaccess.editproduct(editedpro);
                     this.Close();
                     MessageBox.Show("Selected Product Edited Successfully!", "Done", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
                 else
                 {
                     // A new product gets its ID from getnextid before it is added.
-                    var newPP = new product
+                    var newpro = new product
                     {
-                        ID= newproduct.getnextid(),
+                        ID= productdataaccess.getnextid(),
                         Name = tbproductname.Text,
                         Author = tbproductauthor.Text,
                         AvailableCOUNT = Convert.ToUInt64(this.tb_product_availablecount.Text),
                         Price = Convert.ToDecimal(this.tb_product_price.Text),
                     };
 
-                    newproduct.addproduct(newPP);
+                    productdataaccess.addproduct(newpro);
                     this.Close();
                     MessageBox.Show("New Product Added Successfully!", "Done", MessageBoxButton.OK, MessageBoxImage.Information);
 
