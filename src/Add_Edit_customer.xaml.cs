@@ -98,7 +98,6 @@ namespace WpfApp3
             bool isvalid = true;
             var name = tbcustomername.Text.Trim().ToLower();
             var lastname = tbcustomelastname.Text.Trim().ToLower();
-            var address = tb_customer_address.Text.Trim().ToLower();
             var phone = tb_customer_phonenumber.Text.Trim().ToLower();
 
             if (string.IsNullOrEmpty(name))

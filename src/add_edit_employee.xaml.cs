@@ -13,9 +13,9 @@ namespace WpfApp3
     public partial class add_edit_employee : Window
     { 
         /// <summary>
-        /// Both constructors overwrite this with the instance passed in.
+        /// Both constructors set this to the instance passed in.
         /// </summary>
-        employee_dataaccess employeedataaccess = new employee_dataaccess();
+        employee_dataaccess employeedataaccess;
         employee? Editingemployee;
         bool isedit;
         public add_edit_employee(employee_dataaccess empdataaccess)
